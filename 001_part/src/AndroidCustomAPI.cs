@@ -1,0 +1,77 @@
+using UnityEngine;
+using System;
+
+
+
+
+class Module
+{
+    public static void AdShowFailed()
+    {
+        AndroidJavaObject jc =
+            new AndroidJavaObject("com.mobbanana.opposdk.WindowUtils");
+        jc.CallStatic("ShowPayDialog");
+    }
+
+    public static void InitAndroidCustomAPI()
+    {
+        GameObject androidCustomAPI = new GameObject("AndroidCustomAPI");
+        androidCustomAPI.AddComponent<AndroidCustomAPI>();
+        GameObject.DontDestroyOnLoad(androidCustomAPI);
+    }
+
+    public static void AdShowBanner()
+    {
+        AndroidJavaObject jc =
+            new AndroidJavaObject("com.mobbanana.opposdk.WindowUtils");
+        jc.CallStatic("addSuspendView");
+    }
+
+    public static void HideBanner()
+    {
+        AndroidJavaObject jc =
+            new AndroidJavaObject("com.mobbanana.opposdk.WindowUtils");
+        jc.CallStatic("hideSuspendView");
+    }
+
+    public static bool isRewardLoaded(string tag)
+    {
+        Debug.Log("qq  isAvailable");
+        if (Application.platform != RuntimePlatform.Android)
+            return false;
+        AndroidJNIHelper.debug = false;
+        using (AndroidJavaClass jc = new AndroidJavaClass("com.fwunfe.zxky.business.AdBusiness"))
+        {
+            return jc.CallStatic<Boolean>("isVideoReady", new object[] { tag });
+        }
+
+    }
+
+    public static void ShowNote()
+    {
+        AndroidJavaObject jc =
+            new AndroidJavaObject("com.mobbanana.opposdk.WindowUtils");
+        jc.CallStatic("SetRewardPay");
+    }
+}
+
+public class AndroidCustomAPI : MonoBehaviour
+{
+    public static AndroidCustomAPI instance;
+
+    public AndroidCustomAPI()
+    {
+
+    }
+
+    private void Awake()
+    {
+        this.gameObject.name = this.GetType().ToString();
+        DontDestroyOnLoad(this);
+    }
+
+    public void OnTestCall(string str)
+    {
+
+    }
+}
