@@ -66,6 +66,7 @@ public class AndroidCustomAPI : MonoBehaviour
 
     private void Awake()
     {
+        instance = this;
         this.gameObject.name = this.GetType().ToString();
         DontDestroyOnLoad(this);
     }

@@ -36,3 +36,11 @@ public class Destroyable : MonoBehaviour
         NotificationSystem.Publish(new DestroyableCountUpdateEvent());
     }
 }
+
+public class EndLevelEvent
+{
+}
+
+public class DestroyableCountUpdateEvent
+{
+}

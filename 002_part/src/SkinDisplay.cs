@@ -51,3 +51,7 @@ public class SkinDisplay : MonoBehaviour
         }
     }
 }
+
+public class SelectSkinEvent
+{
+}
