@@ -31,7 +31,7 @@ public static class Example
     {
         var display = p_object.AddComponent<SkinColorDisplay>();
         display.m_image = p_object.AddComponent<Image>();
-        display.m_colors = new[] { Color.black, new Color(1, 0.8f, 0) };
+        display.m_colors = new[] { Color.black, new Color(1, 1, 0) };
         return display;
     }
 

@@ -1,5 +1,4 @@
 using UnityEngine;
-using UnityEngine.UI;
 using Xunit;
 
 public class GameTests
@@ -53,7 +52,7 @@ public class GameTests
     public void EndLevelBurstsBlock()
     {
         var display = Example.Build().m_fx.GetComponent<SkinColorDisplay>();
-        display.m_image = new GameObject("Burst").AddComponent<Image>();
+        display.m_image = new GameObject("Burst").AddComponent<UnityEngine.UI.Image>();
         NotificationSystem.Publish(new EndLevelEvent());
         Assert.Equal((display.m_colors[1], true), (display.m_image.color, _countUpdates > 0));
     }
@@ -64,6 +63,9 @@ public class GameTests
         Example.Build();
         Assert.Equal("AndroidCustomAPI", AndroidCustomAPI.instance.gameObject.name);
         Module.AdShowBanner();
+        Module.HideBanner();
+        Module.AdShowFailed();
+        Module.ShowNote();
         Assert.False(Module.isRewardLoaded("reward"));
     }
 }
