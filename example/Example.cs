@@ -6,7 +6,6 @@ public static class Example
 {
     public static (Transform m_cells, CameraShake m_camera, GameObject m_fx) Build()
     {
-        Time.deltaTime = 0.02f;
         var bloop = new GameObject("Bloop").AddComponent<Bloop>();
         bloop.User = new UserData { m_skinSelected = 1, m_skins = new[] { 1, 2 } };
         bloop.Data = new GameData { m_skinAtlas = new SpriteAtlas(new Sprite { name = "skin_01" }, new Sprite { name = "skin_02" }, new Sprite { name = "skin_03" }) };

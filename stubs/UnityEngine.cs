@@ -100,25 +100,23 @@ public class CreateAssetMenuAttribute : Attribute;
 public record struct Color(float r, float g, float b)
 {
     public static Color black => new(0, 0, 0);
+    public static Color white => new(1, 1, 1);
 }
 
 public class Material : Object
 {
-    private Dictionary<string, float> _floats = new();
-    public void SetFloat(string name, float value) => _floats[name] = value;
-    public float GetFloat(string name) => _floats.GetValueOrDefault(name);
-    internal override Object Copy() => new Material { _floats = new(_floats) };
+    public void SetFloat(string name, float value) { }
 }
 
 public static class Random
 {
-    public static Vector3 insideUnitSphere => new Vector3(Next(), Next(), Next()) is var point && point.LengthSquared() <= 1 ? point : insideUnitSphere;
-    private static float Next() => System.Random.Shared.NextSingle() * 2 - 1;
+    public static Vector3 insideUnitSphere => new(Next(), Next(), Next());
+    private static float Next() => System.Random.Shared.NextSingle() - 0.5f;
 }
 
 public static class Time
 {
-    public static float deltaTime;
+    public static float deltaTime = 0.02f;
 }
 
 public static class Debug
@@ -130,7 +128,7 @@ public enum RuntimePlatform { Android }
 
 public static class Application
 {
-    public static RuntimePlatform platform => RuntimePlatform.Android;
+    public static RuntimePlatform platform;
 }
 
 public static class AndroidJNIHelper

@@ -4,7 +4,7 @@ namespace UnityEngine.UI
     public class Image : MonoBehaviour
     {
         public Sprite sprite;
-        public Color color = new(1, 1, 1);
+        public Color color = Color.white;
         public Material material = new();
     }
 }

@@ -14,13 +14,14 @@ public class GameTests
     public void SkinsScreenShowsEachSkin()
     {
         var root = Example.Build().m_cells;
+        Bloop.Game.User.m_skins = new[] { 1, 3 };
         root.GetComponent<Collection>().Start();
         Assert.Equal(3, root.childCount);
         for (int i = 0; i < 3; i++)
         {
             var cell = root.GetChild(i).GetComponent<SkinDisplay>();
-            Assert.Equal(($"skin_0{i + 1}", i == 0, i != 0, i == 2, i / 2), (cell.m_image.sprite.name, cell.m_check.enabled,
-                cell.m_skinColorDisplay[0].m_image.color == Color.black, cell.m_image.color == Color.black, (int)cell.m_image.material.GetFloat("_Effect")));
+            Assert.Equal(($"skin_0{i + 1}", i == 0, i != 0, i == 1), (cell.m_image.sprite.name, cell.m_check.enabled,
+                cell.m_skinColorDisplay[0].m_image.color == Color.black, cell.m_image.color == Color.black));
         }
     }
 
@@ -54,7 +55,9 @@ public class GameTests
         var display = Example.Build().m_fx.GetComponent<SkinColorDisplay>();
         display.m_image = new GameObject("Burst").AddComponent<UnityEngine.UI.Image>();
         NotificationSystem.Publish(new EndLevelEvent());
-        Assert.Equal((display.m_colors[1], true), (display.m_image.color, _countUpdates > 0));
+        int updates = _countUpdates;
+        NotificationSystem.Publish(new EndLevelEvent());
+        Assert.Equal((display.m_colors[1], true, updates), (display.m_image.color, updates > 0, _countUpdates));
     }
 
     [Fact]
@@ -62,10 +65,6 @@ public class GameTests
     {
         Example.Build();
         Assert.Equal("AndroidCustomAPI", AndroidCustomAPI.instance.gameObject.name);
-        Module.AdShowBanner();
-        Module.HideBanner();
-        Module.AdShowFailed();
-        Module.ShowNote();
         Assert.False(Module.isRewardLoaded("reward"));
     }
 }

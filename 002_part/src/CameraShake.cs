@@ -16,6 +16,11 @@ public class CameraShake : MonoBehaviour
         NotificationSystem.Subscribe(this);
     }
 
+    private void OnDestroy()
+    {
+        NotificationSystem.Unsubscribe(this);
+    }
+
     private void OnEnable()
     {
         _originalPos = _transform.localPosition;

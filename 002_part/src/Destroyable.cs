@@ -33,6 +33,7 @@ public class Destroyable : MonoBehaviour
 
     public void OnDestroy()
     {
+        NotificationSystem.Unsubscribe(this);
         NotificationSystem.Publish(new DestroyableCountUpdateEvent());
     }
 }

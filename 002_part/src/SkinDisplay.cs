@@ -31,6 +31,7 @@ public class SkinDisplay : MonoBehaviour
         }
         else
         {
+            m_image.color = Color.white;
             m_image.material.SetFloat("_Effect", 0f);
         }
     }
