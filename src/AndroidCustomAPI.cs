@@ -8,9 +8,7 @@ class Module
 {
     public static void AdShowFailed()
     {
-        AndroidJavaObject jc =
-            new AndroidJavaObject("com.mobbanana.opposdk.WindowUtils");
-        jc.CallStatic("ShowPayDialog");
+        new AndroidJavaObject("com.mobbanana.opposdk.WindowUtils").CallStatic("ShowPayDialog");
     }
 
     public static void InitAndroidCustomAPI()
@@ -22,16 +20,12 @@ class Module
 
     public static void AdShowBanner()
     {
-        AndroidJavaObject jc =
-            new AndroidJavaObject("com.mobbanana.opposdk.WindowUtils");
-        jc.CallStatic("addSuspendView");
+        new AndroidJavaObject("com.mobbanana.opposdk.WindowUtils").CallStatic("addSuspendView");
     }
 
     public static void HideBanner()
     {
-        AndroidJavaObject jc =
-            new AndroidJavaObject("com.mobbanana.opposdk.WindowUtils");
-        jc.CallStatic("hideSuspendView");
+        new AndroidJavaObject("com.mobbanana.opposdk.WindowUtils").CallStatic("hideSuspendView");
     }
 
     public static bool isRewardLoaded(string tag)
@@ -49,9 +43,7 @@ class Module
 
     public static void ShowNote()
     {
-        AndroidJavaObject jc =
-            new AndroidJavaObject("com.mobbanana.opposdk.WindowUtils");
-        jc.CallStatic("SetRewardPay");
+        new AndroidJavaObject("com.mobbanana.opposdk.WindowUtils").CallStatic("SetRewardPay");
     }
 }
 
