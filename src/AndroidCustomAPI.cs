@@ -51,11 +51,6 @@ public class AndroidCustomAPI : MonoBehaviour
 {
     public static AndroidCustomAPI instance;
 
-    public AndroidCustomAPI()
-    {
-
-    }
-
     private void Awake()
     {
         instance = this;

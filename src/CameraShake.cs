@@ -64,7 +64,4 @@ public class DestroyLineEvent
 
 public class KillEvent
 {
-    public KillEvent()
-    {
-    }
 }
