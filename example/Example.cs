@@ -41,7 +41,7 @@ public static class Example
         NotificationSystem.Publish(new KillEvent());
         scene.m_camera.gameObject.SendMessage("Update");
         NotificationSystem.Publish(new EndLevelEvent());
-        Module.AdShowBanner();
+        AndroidBridge.AdShowBanner();
         Debug.Log($"{AndroidCustomAPI.instance.gameObject.name}, skin {Bloop.Game.User.m_skinSelected}, camera {scene.m_camera.transform.localPosition}");
     }
 }

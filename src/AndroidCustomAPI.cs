@@ -4,7 +4,7 @@ using System;
 
 
 
-class Module
+class AndroidBridge
 {
     public static void AdShowFailed()
     {

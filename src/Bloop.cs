@@ -12,7 +12,7 @@ public class Bloop : MonoBehaviour
     private void Awake()
     {
         Game = this;
-        Module.InitAndroidCustomAPI();
+        AndroidBridge.InitAndroidCustomAPI();
     }
 
     public bool HasSkin(int p_id)

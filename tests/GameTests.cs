@@ -65,6 +65,6 @@ public class GameTests
     {
         Example.Build();
         Assert.Equal("AndroidCustomAPI", AndroidCustomAPI.instance.gameObject.name);
-        Assert.False(Module.isRewardLoaded("reward"));
+        Assert.False(AndroidBridge.isRewardLoaded("reward"));
     }
 }
