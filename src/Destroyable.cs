@@ -25,8 +25,7 @@ public class Destroyable : MonoBehaviour
     {
         var particle = Instantiate(m_fx, transform.position, transform.rotation);
 
-        var display = particle.GetComponent<SkinColorDisplay>();
-        display.SetType(m_type);
+        particle.GetComponent<SkinColorDisplay>().SetType(m_type);
 
         Destroy(gameObject);
     }

@@ -20,8 +20,7 @@ public class SkinDisplay : MonoBehaviour
 
         for (int i = 0; i < m_skinColorDisplay.Count; i++)
         {
-            SkinColorDisplay cDisplay = m_skinColorDisplay[i];
-            cDisplay.SetType(Bloop.Game.HasSkin(_id) && _selected ? 1 : 0);
+            m_skinColorDisplay[i].SetType(Bloop.Game.HasSkin(_id) && _selected ? 1 : 0);
         }
 
         if (!Bloop.Game.HasSkin(_id))
