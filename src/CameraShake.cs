@@ -39,7 +39,7 @@ public class CameraShake : MonoBehaviour
     {
         if (_currentDuration > 0)
         {
-            _transform.localPosition = _originalPos + UnityEngine.Random.insideUnitSphere * m_shakeAmount;
+            _transform.localPosition = _originalPos + Random.insideUnitSphere * m_shakeAmount;
             _currentDuration -= Time.deltaTime*m_decreaseFactor;
         }
         else
